@@ -1,0 +1,53 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace PPT2VideoUI
+{
+	public partial class PublishProgressDialog : System.Windows.Forms.Form, IUIDialogNativeEventHandlerSupport {
+		//=========================================================================
+		private delegate void SetProgressDelegate(string A_0, int A_1, int A_2);
+
+		/// <summary>
+		/// This delegate and SetProgressDelegate let updates from other threads be marshalled onto
+		/// the UI thread through Invoke.
+		/// </summary>
+		private delegate void SetDialogResultDelegate(DialogResult A_0);
+
+		//=========================================================================
+		private readonly UIDialogNativeEventHandlerSupport _nativeEventHandlerSupport;
+		#region PublishProgressDialog : instance data
+		//=========================================================================
+		private System.Threading.Mutex _updateMutex;
+		private System.Windows.Forms.Button PublishCancelButton;
+		private System.Windows.Forms.Label PublishTotalProgressLabel;
+		private System.Windows.Forms.ProgressBar PublishTotalProgressBar;
+		private System.Windows.Forms.Label PublishCurrentStepProgressLabel;
+		private System.Windows.Forms.ProgressBar PublishCurrentStepProgressBar;
+		private System.ComponentModel.Container components;
+		#endregion
+		#region PublishProgressDialog : Clean up any resources being used
+		//=========================================================================
+		private void _Destruct() {
+
+			System.Threading.Mutex updateMutex;
+			// The mutex is read into a local and null-checked because Dispose can run after a
+			// constructor failure.
+			if (null != (updateMutex = _updateMutex)) updateMutex.Dispose();
+			if (null != components) ((System.IDisposable) components).Dispose();
+		}
+		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
+
+			if (A_0) {
+				// Base disposal still runs in the finally even if releasing the mutex or the
+				// components throws.
+				try { _Destruct(); }
+				finally { base.Dispose(true); }
+			} else {
+				base.Dispose(false);
+			}
+		}
+		#endregion
+	}
+}
