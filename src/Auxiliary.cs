@@ -1,4 +1,6 @@
+using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace PPT2VideoUI
@@ -82,6 +84,14 @@ namespace PPT2VideoUI
             }
 
             return null;
+        }
+
+        /// <summary>
+        /// Converts .NET object handle (a GCHandle value) to the .NET object it keeps
+        /// </summary>
+        public static object ConvertHandleToObject(int objectHandle)
+        {
+            return GCHandle.FromIntPtr(new IntPtr(objectHandle)).Target;
         }
     }
 }

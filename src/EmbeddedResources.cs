@@ -44,6 +44,11 @@ namespace PPT2VideoUI
         }
         #endregion
 
+        private static object Get(string resourceName)
+        {
+            return _resourceManager.GetObject(resourceName);
+        }
+
         #region Private static data members
         private static ResourceManager _resourceManager;
         #endregion

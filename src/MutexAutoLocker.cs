@@ -14,6 +14,9 @@ namespace PPT2VideoUI
 		}
 		#region MutexAutoLocker : destruction
 		//=========================================================================
+		private void _Destruct() {
+			_mutex.ReleaseMutex();
+		}
 		protected virtual void Dispose(bool A_0) {
 
 			if (A_0) {

@@ -174,6 +174,11 @@ public partial class PlaybackOptionsControl : UserControl
         }
     }
 
+    private void _SlideAutoAdvanceNumericUpDown_ValueChanged(object sender, EventArgs e)
+    {
+        secondsToSpendOnEachSlide = SlideAutoAdvanceNumericUpDown.Value;
+    }
+
     private void _SlideAutoAdvanceNumericUpDown_Leave(object sender, EventArgs e)
     {
         // When the box is left empty, the forced repaint sets the value again so the text shows a

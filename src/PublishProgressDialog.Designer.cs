@@ -13,7 +13,7 @@ namespace PPT2VideoUI
 			bool bInitFailed = false;
 			try {
 				InitializeComponent();
-				System.Drawing.Icon tempIcon = EmbeddedResources.LoadIcon("SlideAlloyMultiResIcon");
+				System.Drawing.Icon tempIcon = EmbeddedResources.GetIcon("SlideAlloyMultiResIcon");
 				this.Icon = tempIcon;
 			} catch {
 				bInitFailed = true;
@@ -62,7 +62,7 @@ namespace PPT2VideoUI
 		}
 		//=========================================================================
 		#region PublishProgressDialog : prevent close window on X button pressed
-		public override CreateParams CreateParams {
+		protected override CreateParams CreateParams {
 			get {
 				CreateParams createParams = base.CreateParams;
 				createParams.ClassStyle = createParams.ClassStyle | 0x200;
