@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Reflection;
+using System.Runtime.InteropServices;
 
 namespace PPT2VideoUI
 {
@@ -75,6 +77,60 @@ namespace PPT2VideoUI
 				// True while at least one event is being handled, for example 2 while one event is
 				// nested inside another.
 				return (m_currentlyHandledEventsCount != 0);
+			}
+		}
+
+		/// <see cref="IUIDialogNativeEventHandlerSupport.SubscribeEvent" />
+		public bool SubscribeEvent(char* eventName)
+		{
+			if (eventName == null)
+				throw new ArgumentNullException("eventName");
+
+			string name = new string(eventName);
+			EventInfo eventInfo = m_owner.GetType().GetEvent(name);
+			if (eventInfo == null)
+				return false;
+
+			EventRedirector redirector = new EventRedirector(this, name);
+			MethodInfo onEvent = typeof(EventRedirector).GetMethod("OnEvent", BindingFlags.Instance | BindingFlags.NonPublic);
+			eventInfo.AddEventHandler(m_owner, Delegate.CreateDelegate(eventInfo.EventHandlerType, redirector, onEvent));
+			m_eventRedirectors.Add(redirector);
+			return true;
+		}
+
+		/// <summary>
+		/// Passes a subscribed event to the native handler's slot 0, with the sender and the event
+		/// args as GCHandle values that are freed when the call returns.
+		/// </summary>
+		private void OnAnyEvent(object sender, string eventName, EventArgs args)
+		{
+			++m_currentlyHandledEventsCount;
+			try
+			{
+				IUIDialogNativeEventHandler* handler = m_nativeHandler;
+				if (handler == null)
+					return;
+
+				IUIDialogNativeEventHandler.OnEventFunction onEvent = (IUIDialogNativeEventHandler.OnEventFunction)Marshal.GetDelegateForFunctionPointer(
+					handler->VirtualFunctionTable[0], typeof(IUIDialogNativeEventHandler.OnEventFunction));
+				GCHandle senderHandle = GCHandle.Alloc(sender);
+				GCHandle argsHandle = GCHandle.Alloc(args);
+				try
+				{
+					fixed (char* name = eventName)
+					{
+						onEvent(handler, name, GCHandle.ToIntPtr(senderHandle).ToInt32(), GCHandle.ToIntPtr(argsHandle).ToInt32());
+					}
+				}
+				finally
+				{
+					senderHandle.Free();
+					argsHandle.Free();
+				}
+			}
+			finally
+			{
+				--m_currentlyHandledEventsCount;
 			}
 		}
 
