@@ -22,6 +22,11 @@ namespace PPT2VideoUI
         /// </summary>
         private System.ComponentModel.Container components = null;
 
+        public ComplexMessageBox()
+        {
+            InitializeComponent();
+        }
+
         protected override void Dispose(bool disposing )
         {
             if( disposing )

@@ -72,6 +72,17 @@ namespace PPT2VideoUI
             _launchPPTClickedButtonImage = EmbeddedResources.GetBitmap("LaunchPPTButtonClicked");
         }
 
+        public LaunchScreen()
+        {
+            _nativeEventHandlerSupport = new UIDialogNativeEventHandlerSupport(this);
+
+            InitializeComponent();
+
+            Icon = _dialogIcon;
+            BackgroundImage = _backgroundImage;
+            Auxiliary.TurnDoubleBufferingOnOff(_launchPPTPanel, true);
+        }
+
         /// <summary>
         /// Required designer variable.
         /// </summary>

@@ -234,6 +234,52 @@ namespace PPT2VideoUI
             _destinationTabBackgroundHot = EmbeddedResources.GetBitmap("DestinationTabHot");
         }
 
+        /// <summary>
+        /// Constructs the dialog with the local file page shown.
+        /// </summary>
+        public PublishSettingsDialog()
+        {
+            this._nativeEventHandlerSupport = new UIDialogNativeEventHandlerSupport(this);
+            this.InitializeComponent();
+            base.Icon = _dialogIcon;
+            this._headerPanel.BackgroundImage = _headerLogo;
+
+            this._publishToFileGeneralTabPage = new PublishToFileGeneralTabPage();
+            this._publishToYouTubeGeneralTabPage = new PublishToYouTubeGeneralTabPage();
+            // The pages fill the inside of the inner border that P2VBackgroundPanel_Paint draws.
+            int innerBorderX = Convert.ToInt32((float)(this._controlScaleFactors.Width * 15d));
+            int innerBorderY = Convert.ToInt32((float)(this._controlScaleFactors.Height * 15d));
+            int innerBorderWidth = this.P2VBackgroundPanel.Width - Convert.ToInt32((float)(this._controlScaleFactors.Width * 31d));
+            int innerBorderHeight = this.P2VBackgroundPanel.Height - Convert.ToInt32((float)(this._controlScaleFactors.Height * 31d));
+            foreach (Control page in new Control[] { this._publishToFileGeneralTabPage, this._publishToYouTubeGeneralTabPage })
+            {
+                page.Bounds = new Rectangle(innerBorderX + 1, innerBorderY + 1, innerBorderWidth - 1, innerBorderHeight - 1);
+                this.P2VBackgroundPanel.Controls.Add(page);
+            }
+            this._publishToFileGeneralTabPage.PlaybackOptions.SetParentForm(this);
+            this._publishToYouTubeGeneralTabPage.PlaybackOptions.SetParentForm(this);
+            this._publishToFileGeneralTabPage.VideoProfilesConfigurationRequested += new EventHandler(this._OnVideoProfilesConfigurationRequest);
+            this._publishToYouTubeGeneralTabPage.VideoProfilesConfigurationRequested += new EventHandler(this._OnVideoProfilesConfigurationRequest);
+            this._publishToYouTubeGeneralTabPage.SignInRequested += new EventHandler(this._OnYouTubeSignInRequest);
+            this._publishToYouTubeGeneralTabPage.SignOutRequested += new EventHandler(this._OnYouTubeSignOutRequest);
+
+            this._unselectedSwitchButtonWidth = (uint) this.LocalFileSwitchPanel.Width;
+            this._unselectedSwitchButtonX = this.LocalFileSwitchPanel.Location.X;
+
+            this.DoNotCaptureSoundsCheckBox = new CheckBox();
+            this.DoNotCaptureSoundsCheckBox.AutoSize = true;
+            this.DoNotCaptureSoundsCheckBox.Location = new Point(0xbd, 0x206);
+            this.DoNotCaptureSoundsCheckBox.Name = "DoNotCaptureSoundsCheckBox";
+            this.DoNotCaptureSoundsCheckBox.TabIndex = 10;
+            this.DoNotCaptureSoundsCheckBox.Text = "Don't capture sounds";
+            this.DoNotCaptureSoundsCheckBox.UseVisualStyleBackColor = true;
+            // The designer's controls are already scaled at this point.
+            this.DoNotCaptureSoundsCheckBox.Scale(this._controlScaleFactors);
+            base.Controls.Add(this.DoNotCaptureSoundsCheckBox);
+
+            this._SyncUIWithSwitcher(PublishMode.LocalFile);
+        }
+
         private void _SyncUIWithSwitcher(PublishMode requestedPublishMode)
         {
             bool isLocalFile = true;

@@ -7,7 +7,7 @@ namespace PPT2VideoUI
 {
   /// <summary>
   /// Confirmation dialog with two owner-drawn panels acting as next-step buttons. What they show
-  /// depends on _publishMode: User mode shows the local-file actions, any other mode shows the
+  /// depends on _publishMode: LocalFile mode shows the local-file actions, any other mode shows the
   /// online actions.
   /// </summary>
   public class PublishSuccessfulDialog : Form, IUIDialogNativeEventHandlerSupport
@@ -111,6 +111,22 @@ namespace PPT2VideoUI
       // zero aux coordinates are never read.
       _buttonsPaintParameters[ButtonID.YouTubeSecond] =
        new ButtonPaintParameters(_saveOnComputerImage,5, 5, "Save on computer",           42,  8, null,                            0,  0);
+    }
+
+    /// <summary>
+    /// Constructs the dialog for the mode the presentation was published with.
+    /// </summary>
+    public PublishSuccessfulDialog(PublishMode publishMode)
+    {
+      _nativeEventHandlerSupport = new UIDialogNativeEventHandlerSupport(this);
+      _publishMode = publishMode;
+
+      InitializeComponent();
+
+      Icon = _dialogIcon;
+      BackgroundImage = _backgroundImage;
+      Auxiliary.TurnDoubleBufferingOnOff(_1stButtonPanel, true);
+      Auxiliary.TurnDoubleBufferingOnOff(_2ndButtonPanel, true);
     }
 
     /// <summary>
@@ -324,15 +340,15 @@ namespace PPT2VideoUI
 
       if (sender == _1stButtonPanel)
       {
-        // Any mode other than PublishMode.User selects the online-action layouts.
-        if (_publishMode == PublishMode.User)
+        // Any mode other than PublishMode.LocalFile selects the online-action layouts.
+        if (_publishMode == PublishMode.LocalFile)
           paintParameters = _buttonsPaintParameters[ButtonID.FileFirst];
         else
           paintParameters = _buttonsPaintParameters[ButtonID.YouTubeFirst];
       }
       else if (sender == _2ndButtonPanel)
       {
-        if (_publishMode == PublishMode.User)
+        if (_publishMode == PublishMode.LocalFile)
           paintParameters = _buttonsPaintParameters[ButtonID.FileSecond];
         else
           paintParameters = _buttonsPaintParameters[ButtonID.YouTubeSecond];
