@@ -247,13 +247,10 @@ namespace PPT2VideoUI
             this._publishToFileGeneralTabPage = new PublishToFileGeneralTabPage();
             this._publishToYouTubeGeneralTabPage = new PublishToYouTubeGeneralTabPage();
             // The pages fill the inside of the inner border that P2VBackgroundPanel_Paint draws.
-            int innerBorderX = Convert.ToInt32((float)(this._controlScaleFactors.Width * 15d));
-            int innerBorderY = Convert.ToInt32((float)(this._controlScaleFactors.Height * 15d));
-            int innerBorderWidth = this.P2VBackgroundPanel.Width - Convert.ToInt32((float)(this._controlScaleFactors.Width * 31d));
-            int innerBorderHeight = this.P2VBackgroundPanel.Height - Convert.ToInt32((float)(this._controlScaleFactors.Height * 31d));
+            Rectangle innerBorder = this._GetInnerBorderBounds();
             foreach (Control page in new Control[] { this._publishToFileGeneralTabPage, this._publishToYouTubeGeneralTabPage })
             {
-                page.Bounds = new Rectangle(innerBorderX + 1, innerBorderY + 1, innerBorderWidth - 1, innerBorderHeight - 1);
+                page.Bounds = new Rectangle(innerBorder.X + 1, innerBorder.Y + 1, innerBorder.Width - 1, innerBorder.Height - 1);
                 this.P2VBackgroundPanel.Controls.Add(page);
             }
             this._publishToFileGeneralTabPage.PlaybackOptions.SetParentForm(this);
@@ -519,8 +516,16 @@ namespace PPT2VideoUI
             Pen outlinePen = new Pen(PublishSettingsDialog._tabOutlineColor, 1f);
             graphics.DrawRectangle(outlinePen, 0, 0, ((Panel) sender).Width - 1, ((Panel) sender).Height - 1);
             Pen innerBorderPen = new Pen(PublishSettingsDialog._innerBorderColor, 1f);
-            graphics.DrawRectangle(innerBorderPen, Convert.ToInt32((float)(this._controlScaleFactors.Width * 15d)), Convert.ToInt32((float)(this._controlScaleFactors.Height * 15d)), ((Panel) sender).Width - Convert.ToInt32((float)(this._controlScaleFactors.Width * 31d)), ((Panel) sender).Height - Convert.ToInt32((float)(this._controlScaleFactors.Height * 31d)));
+            graphics.DrawRectangle(innerBorderPen, this._GetInnerBorderBounds());
             return;
+        }
+
+        /// <summary>
+        /// The inner border of P2VBackgroundPanel, 15 scaled pixels inside its edges.
+        /// </summary>
+        private Rectangle _GetInnerBorderBounds()
+        {
+            return new Rectangle(Convert.ToInt32((float)(this._controlScaleFactors.Width * 15d)), Convert.ToInt32((float)(this._controlScaleFactors.Height * 15d)), this.P2VBackgroundPanel.Width - Convert.ToInt32((float)(this._controlScaleFactors.Width * 31d)), this.P2VBackgroundPanel.Height - Convert.ToInt32((float)(this._controlScaleFactors.Height * 31d)));
         }
 
         /// <summary>
