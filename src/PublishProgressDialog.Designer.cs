@@ -76,7 +76,7 @@ namespace PPT2VideoUI
 		private bool _MakeSureInvokeNotRequired() {
 
 			if (false == InvokeRequired) {
-				if (false == IsHandleCreated) while (false == IsHandleCreated) System.Threading.Thread.Sleep(1);
+				if (false == IsHandleCreated) while (false == IsHandleCreated && DialogResult.None == DialogResult) System.Threading.Thread.Sleep(1);
 				return !InvokeRequired;
 			}
 			return false;

@@ -43,5 +43,22 @@ namespace PPT2VideoUI.Tests
 				Assert.Equal(40, Ui.Find<ProgressBar>(progress, "PublishTotalProgressBar").Value);
 			}
 		}
+
+		[Fact]
+		public void ReportsAfterTheUserCancelledReturn()
+		{
+			Thread uiThread = new Thread(delegate() {
+				using (PublishProgressDialog progress = new PublishProgressDialog())
+				{
+					progress.Shown += delegate { Ui.Click(progress, "PublishCancelButton"); };
+					progress.ShowDialog();
+					progress.SetProgress("Encoding", 60, 40);
+					progress.CloseDialog((uint) DialogResult.OK);
+				}
+			});
+			uiThread.IsBackground = true;
+			uiThread.Start();
+			Assert.True(uiThread.Join(5000), "the closed dialog waits for a window handle");
+		}
 	}
 }
