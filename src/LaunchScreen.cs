@@ -255,14 +255,13 @@ namespace PPT2VideoUI
 
             const float text3DOffset = 1f;
             // 19, 7 and 18 are design-time pixel values multiplied by the stored scale factor.
-            // This factor defaults to zero until ScaleControl has run.
+            // This factor is one until ScaleControl has run.
             float xOffset = _controlScaleFactors.Width * 19;
             float yOffset = (float)(_controlScaleFactors.Height * 7);
-            
-            Font font = new Font("Tahoma", _controlScaleFactors.Width * 18, GraphicsUnit.Pixel);
 
             // The white copy is drawn one pixel lower first and the dark copy on top, which gives
             // an embossed look.
+            using (Font font = new Font("Tahoma", _controlScaleFactors.Width * 18, GraphicsUnit.Pixel))
             using (SolidBrush solidBrush1 = new SolidBrush(Color.FromArgb(255, 255, 255, 255)))
             {
                 graphics.DrawString("Launch PowerPoint", font, solidBrush1, xOffset, yOffset + text3DOffset);
@@ -278,7 +277,7 @@ namespace PPT2VideoUI
         #endregion
 
         #region Data members
-        private SizeF _controlScaleFactors;
+        private SizeF _controlScaleFactors = new SizeF(1f, 1f);
         private ButtonState _launchPPTButtonState = ButtonState.Normal;
         #endregion
     }

@@ -37,7 +37,7 @@ namespace PPT2VideoUI
         private readonly UIDialogNativeEventHandlerSupport _nativeEventHandlerSupport;
         private PublishToFileGeneralTabPage _publishToFileGeneralTabPage;
         private PublishToYouTubeGeneralTabPage _publishToYouTubeGeneralTabPage;
-        private SizeF _controlScaleFactors;
+        private SizeF _controlScaleFactors = new SizeF(1f, 1f);
         private Container components;
         /// <summary>
         /// Occurs when [sign in YouTube account].
@@ -491,7 +491,9 @@ namespace PPT2VideoUI
                 {
                     graphics.DrawRectangle(outlinePen, 0, 0, panelBounds.Width - 1, panelBounds.Height - 1);
                 }
+                outlinePen.Dispose();
             }
+            titleFont.Dispose();
             return;
         }
 
@@ -515,8 +517,10 @@ namespace PPT2VideoUI
             Graphics graphics = e.Graphics;
             Pen outlinePen = new Pen(PublishSettingsDialog._tabOutlineColor, 1f);
             graphics.DrawRectangle(outlinePen, 0, 0, ((Panel) sender).Width - 1, ((Panel) sender).Height - 1);
+            outlinePen.Dispose();
             Pen innerBorderPen = new Pen(PublishSettingsDialog._innerBorderColor, 1f);
             graphics.DrawRectangle(innerBorderPen, this._GetInnerBorderBounds());
+            innerBorderPen.Dispose();
             return;
         }
 

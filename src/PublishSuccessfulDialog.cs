@@ -218,7 +218,6 @@ namespace PPT2VideoUI
 
       graphics.DrawImage(((ButtonPaintParameters)paintParameters).Image, x, y, width, height);
       
-      // This Font is created on every paint and is not disposed here.
       font = new Font(_buttonFontName, _buttonTextFontSize);
       
       x            = (float)(_controlScaleFactors.Width * (float)((ButtonPaintParameters)paintParameters).MainTextX);
@@ -248,6 +247,7 @@ namespace PPT2VideoUI
       finally
       {
         mainText.Dispose();
+        font.Dispose();
       }
     }
 
@@ -370,7 +370,7 @@ namespace PPT2VideoUI
 
     private PublishMode _publishMode;
 
-    private SizeF _controlScaleFactors;
+    private SizeF _controlScaleFactors = new SizeF(1f, 1f);
 
     private bool _hoveredButtonClicked;
     private bool _1stButtonHovered;
