@@ -17,9 +17,9 @@ namespace PPT2VideoUI
 		private void _Destruct() {
 			_mutex.ReleaseMutex();
 		}
-		protected virtual void Dispose(bool A_0) {
+		protected virtual void Dispose(bool disposing) {
 
-			if (A_0) {
+			if (disposing) {
 				_Destruct();
 			}
 		}

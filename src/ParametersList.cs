@@ -85,9 +85,9 @@ namespace PPT2VideoUI
 		private void _Destruct() {
 			Clear();
 		}
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0) {
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
 
-			if (A_0) {
+			if (disposing) {
 				_Destruct();
 			}
 		}

@@ -6,13 +6,13 @@ namespace PPT2VideoUI
 {
 	public partial class PublishProgressDialog : System.Windows.Forms.Form, IUIDialogNativeEventHandlerSupport {
 		//=========================================================================
-		private delegate void SetProgressDelegate(string A_0, int A_1, int A_2);
+		private delegate void SetProgressDelegate(string currentStepText, int currentStepProgress, int totalProgress);
 
 		/// <summary>
 		/// This delegate and SetProgressDelegate let updates from other threads be marshalled onto
 		/// the UI thread through Invoke.
 		/// </summary>
-		private delegate void SetDialogResultDelegate(DialogResult A_0);
+		private delegate void SetDialogResultDelegate(DialogResult dialogResult);
 
 		//=========================================================================
 		private readonly UIDialogNativeEventHandlerSupport _nativeEventHandlerSupport;
@@ -37,9 +37,9 @@ namespace PPT2VideoUI
 			if (null != components) ((System.IDisposable) components).Dispose();
 		}
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-			if (A_0) {
+			if (disposing) {
 				// Base disposal still runs in the finally even if releasing the mutex or the
 				// components throws.
 				try { _Destruct(); }

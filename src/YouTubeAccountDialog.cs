@@ -54,9 +54,9 @@ namespace PPT2VideoUI
 		/// raised during cleanup are allowed to reach this method's handlers.
 		/// </summary>
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0) {
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {
 
-			if (A_0) {
+			if (disposing) {
 				// The finally makes sure the base form is released even if disposing the component
 				// container throws.
 				try { components_Dispose(); }
