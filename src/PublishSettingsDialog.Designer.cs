@@ -145,37 +145,37 @@ namespace PPT2VideoUI
         /// <summary>
         /// Raises the <see cref="E:YouTubeSignInRequested"/> event.
         /// </summary>
-        protected void raise_YouTubeSignInRequested(object value0, EventArgs value1)
+        protected void RaiseYouTubeSignInRequested(object sender, EventArgs e)
         {
             EventHandler handler = this.YouTubeSignInRequested;
-            if (handler != null) { handler(value0, value1); }
+            if (handler != null) { handler(sender, e); }
         }
         
         /// <summary>
         /// Raises the <see cref="E:YouTubeSignOutRequested"/> event.
         /// </summary>
-        protected void raise_YouTubeSignOutRequested(object value0, EventArgs value1)
+        protected void RaiseYouTubeSignOutRequested(object sender, EventArgs e)
         {
             EventHandler handler = this.YouTubeSignOutRequested;
-            if (handler != null) { handler(value0, value1); }
+            if (handler != null) { handler(sender, e); }
         }
         
         /// <summary>
         /// Raises the <see cref="E:VideoProfilesConfigurationRequest"/> event.
         /// </summary>
-        protected void raise_VideoProfilesConfigurationRequest(object value0, EventArgs value1)
+        protected void RaiseVideoProfilesConfigurationRequest(object sender, EventArgs e)
         {
             EventHandler handler = this.VideoProfilesConfigurationRequest;
-            if (handler != null) { handler(value0, value1); }
+            if (handler != null) { handler(sender, e); }
         }
         
         /// <summary>
         /// Raises the <see cref="E:PageGroupChanged"/> event.
         /// </summary>
-        protected void raise_PageGroupChanged(object value0, EventArgs value1)
+        protected void RaisePageGroupChanged(object sender, EventArgs e)
         {
             EventHandler handler = this.PageGroupChanged;
-            if (handler != null) { handler(value0, value1); }
+            if (handler != null) { handler(sender, e); }
         }
         
         /// <summary>
@@ -295,7 +295,7 @@ namespace PPT2VideoUI
             this._publishToYouTubeGeneralTabPage.Visible = (!isLocalFile);
             this._currentPublishMode = requestedPublishMode;
             base.Refresh();
-            this.raise_PageGroupChanged(this, EventArgs.Empty);
+            this.RaisePageGroupChanged(this, EventArgs.Empty);
         }
 
         private void _SwitchPanel_Paint(object sender, PaintEventArgs args)
@@ -499,17 +499,17 @@ namespace PPT2VideoUI
 
         private void _OnYouTubeSignInRequest(object sender, EventArgs e)
         {
-            this.raise_YouTubeSignInRequested(this, EventArgs.Empty);
+            this.RaiseYouTubeSignInRequested(this, EventArgs.Empty);
         }
 
         private void _OnYouTubeSignOutRequest(object sender, EventArgs e)
         {
-            this.raise_YouTubeSignOutRequested(this, EventArgs.Empty);
+            this.RaiseYouTubeSignOutRequested(this, EventArgs.Empty);
         }
 
         private void _OnVideoProfilesConfigurationRequest(object sender, EventArgs e)
         {
-            this.raise_VideoProfilesConfigurationRequest(this, EventArgs.Empty);
+            this.RaiseVideoProfilesConfigurationRequest(this, EventArgs.Empty);
         }
 
         private void P2VBackgroundPanel_Paint(object sender, PaintEventArgs e)

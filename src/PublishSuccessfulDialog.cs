@@ -36,24 +36,24 @@ namespace PPT2VideoUI
 
     public event System.EventHandler FirstButtonActionRequested;
 
-    protected void raise_FirstButtonActionRequested(object value0, System.EventArgs value1)
+    protected void RaiseFirstButtonActionRequested(object sender, System.EventArgs e)
     {
 
       // The handler is copied to a local first, so an unsubscribe between the null check and the
       // call cannot cause a null invocation.
-      System.EventHandler FirstButtonActionRequestedLocalVal = FirstButtonActionRequested;
-      if (FirstButtonActionRequestedLocalVal != null)
-        FirstButtonActionRequestedLocalVal(value0, value1);
+      System.EventHandler handler = FirstButtonActionRequested;
+      if (handler != null)
+        handler(sender, e);
     }
 
     public event System.EventHandler SecondButtonActionRequested;
 
-    protected void raise_SecondButtonActionRequested(object value0, System.EventArgs value1)
+    protected void RaiseSecondButtonActionRequested(object sender, System.EventArgs e)
     {
 
-      System.EventHandler SecondButtonActionRequestedLocalVal = SecondButtonActionRequested;
-      if (SecondButtonActionRequestedLocalVal != null)
-        SecondButtonActionRequestedLocalVal(value0, value1);
+      System.EventHandler handler = SecondButtonActionRequested;
+      if (handler != null)
+        handler(sender, e);
     }
 
     private void DisposeComponents()
@@ -180,12 +180,12 @@ namespace PPT2VideoUI
 
     private void _1stButton_Click(object sender, EventArgs args)
     {
-      raise_FirstButtonActionRequested(this, System.EventArgs.Empty);
+      RaiseFirstButtonActionRequested(this, System.EventArgs.Empty);
     }
 
     private void _2ndButton_Click(object sender, EventArgs args)
     {
-      raise_SecondButtonActionRequested(this, System.EventArgs.Empty);
+      RaiseSecondButtonActionRequested(this, System.EventArgs.Empty);
     }
 
     /// <summary>

@@ -12,21 +12,21 @@ namespace PPT2VideoUI
 		/// recovery page.
 		/// </summary>
 		private void _createNewAccountLinkLabel_Click(object sender, System.EventArgs args) {
-			raise_AccountCreationRequested(sender, args);
+			RaiseAccountCreationRequested(sender, args);
 		}
 		//=========================================================================
 		private void _forgotPasswordLinkLabel_Click(object sender, System.EventArgs args) {
-			raise_PasswordRecoveryRequested(sender, args);
+			RaisePasswordRecoveryRequested(sender, args);
 		}
 		#region YouTubeAccountDialog : instance data
 		//=========================================================================
-		protected void raise_AccountCreationRequested(object value0, System.EventArgs value1) { var de = AccountCreationRequested; if (de != null) de(value0, value1); }
+		protected void RaiseAccountCreationRequested(object sender, System.EventArgs e) { var handler = AccountCreationRequested; if (handler != null) handler(sender, e); }
 		
 		/// <summary>
 		/// Copying the delegate to a local first means a handler unsubscribing on another thread
 		/// between the null check and the call cannot cause a null invocation.
 		/// </summary>
-		protected void raise_PasswordRecoveryRequested(object value0, System.EventArgs value1) { var de = PasswordRecoveryRequested; if (de != null) de(value0, value1); }
+		protected void RaisePasswordRecoveryRequested(object sender, System.EventArgs e) { var handler = PasswordRecoveryRequested; if (handler != null) handler(sender, e); }
 
 		private System.Windows.Forms.Button SignInButton;
 		private System.Windows.Forms.Button _cancelButton;
