@@ -74,11 +74,9 @@ namespace PPT2VideoUI
         {
             // The check is IsSubclassOf(typeof(Control)), which is false for an object whose exact
             // type is Control itself.
-            const bool conversionResult = true;
-
             object controlObject = ConvertHandleToObject(controlHandle);
             // Objects that are not Control subclasses give null rather than an exception.
-            if (controlObject != null && controlObject.GetType().IsSubclassOf(typeof(Control)) == conversionResult)
+            if (controlObject != null && controlObject.GetType().IsSubclassOf(typeof(Control)))
             {
                 return (Control)controlObject;
             }

@@ -257,7 +257,7 @@ namespace PPT2VideoUI
             // 19, 7 and 18 are design-time pixel values multiplied by the stored scale factor.
             // This factor is one until ScaleControl has run.
             float xOffset = _controlScaleFactors.Width * 19;
-            float yOffset = (float)(_controlScaleFactors.Height * 7);
+            float yOffset = _controlScaleFactors.Height * 7;
 
             // The white copy is drawn one pixel lower first and the dark copy on top, which gives
             // an embossed look.

@@ -11,8 +11,6 @@ namespace PPT2VideoUI
 		}
 		[return: MarshalAs(UnmanagedType.U1)]
 		public bool Create(System.UInt32 nativeParamsCount, NativeValue** nativeParams, [MarshalAs(UnmanagedType.U1)] bool createTypeList) {
-			bool bOk = true;
-
 			// Results from any earlier call are dropped first, so a failed call never leaves stale
 			// lists behind.
 			Clear();
@@ -24,7 +22,7 @@ namespace PPT2VideoUI
 			}
 			if (null == nativeParams) return false;
 			// The type list is built only when createTypeList is true. Otherwise Types stays null.
-			if (bOk == createTypeList) {
+			if (createTypeList) {
 				_typeList = new Type[(int) nativeParamsCount];
 			}
 			_parametersList = new object[(int) nativeParamsCount];
@@ -41,14 +39,13 @@ namespace PPT2VideoUI
 		public object[] Parameters { get { return _parametersList; } }
 
 		public void Clear() {
-			if (null != _typeList) _typeList = null;
-			if (null != _parametersList) _parametersList = null;
+			_typeList = null;
+			_parametersList = null;
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
 		private bool _ProcessNativeParametersList(System.UInt32 paramsCount, NativeValue** @params) {
 			System.UInt32 paramIdx;
-			System.Type[] typeList;
 			NativeValue* currentValue;
 			object currentManagedValue;
 			System.Type currentType = null;
@@ -65,8 +62,8 @@ namespace PPT2VideoUI
 				// currentType is passed by ref and reused across iterations. ToManaged supplies
 				// the type reported for each entry.
 				currentManagedValue = Marshaller.ToManaged(currentValue, ref currentType);
-				if (null != (typeList = _typeList)) {
-					typeList[(int) paramIdx] = currentType;
+				if (null != _typeList) {
+					_typeList[(int) paramIdx] = currentType;
 				}
 				_parametersList[(int) paramIdx] = currentManagedValue;
 				++paramIdx;

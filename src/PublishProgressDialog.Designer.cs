@@ -13,8 +13,7 @@ namespace PPT2VideoUI
 			bool bInitFailed = false;
 			try {
 				InitializeComponent();
-				System.Drawing.Icon tempIcon = EmbeddedResources.GetIcon("SlideAlloyMultiResIcon");
-				this.Icon = tempIcon;
+				this.Icon = EmbeddedResources.GetIcon("SlideAlloyMultiResIcon");
 			} catch {
 				bInitFailed = true;
 				throw;
@@ -25,29 +24,26 @@ namespace PPT2VideoUI
 
 		//=========================================================================
 		public void SetProgress(string currentStepText, int currentStepProgress, int totalProgress) {
-			bool bOk = true;
 			using (MutexAutoLocker autoUpdateMutexLocker = new MutexAutoLocker(_updateMutex)) {
-				if (_MakeSureInvokeNotRequired() == bOk) {
+				if (_MakeSureInvokeNotRequired()) {
 					_SetProgressDirectly(currentStepText, currentStepProgress, totalProgress);
 					return;
 				}
 				SetProgressDelegate setProgressDelegate = new SetProgressDelegate(_SetProgressDirectly);
-				if (_nativeEventHandlerSupport.EventBeingHandled == bOk) while (_nativeEventHandlerSupport.EventBeingHandled == bOk) System.Threading.Thread.Sleep(1);
+				while (_nativeEventHandlerSupport.EventBeingHandled) System.Threading.Thread.Sleep(1);
 				this.Invoke(setProgressDelegate, new object[] { currentStepText, currentStepProgress, totalProgress });
 			}
 		}
 		//=========================================================================
 		public void CloseDialog(System.UInt32 dialogResult) {
-			bool bOk = true;
 			using (MutexAutoLocker autoUpdateMutexLocker = new MutexAutoLocker(_updateMutex)) {
-				if (_MakeSureInvokeNotRequired() == bOk) {
+				if (_MakeSureInvokeNotRequired()) {
 					_SetDialogResultDirectly((DialogResult) dialogResult);
 					return;
 				}
 				SetDialogResultDelegate setDialogResultDelegate = new SetDialogResultDelegate(_SetDialogResultDirectly);
 				Invoke(setDialogResultDelegate, new object[] { (DialogResult) dialogResult });
-				if (false == Visible) return;
-				while (Visible == bOk) System.Threading.Thread.Sleep(1);
+				while (Visible) System.Threading.Thread.Sleep(1);
 			}
 		}
 		//=========================================================================
@@ -57,7 +53,7 @@ namespace PPT2VideoUI
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]
-		public virtual unsafe System.Boolean SubscribeEvent(System.Char* eventName) {
+		public virtual unsafe bool SubscribeEvent(char* eventName) {
 			return _nativeEventHandlerSupport.SubscribeEvent(eventName);
 		}
 		//=========================================================================
@@ -76,7 +72,7 @@ namespace PPT2VideoUI
 		private bool _MakeSureInvokeNotRequired() {
 
 			if (false == InvokeRequired) {
-				if (false == IsHandleCreated) while (false == IsHandleCreated && DialogResult.None == DialogResult) System.Threading.Thread.Sleep(1);
+				while (false == IsHandleCreated && DialogResult.None == DialogResult) System.Threading.Thread.Sleep(1);
 				return !InvokeRequired;
 			}
 			return false;

@@ -30,11 +30,9 @@ namespace PPT2VideoUI
 		//=========================================================================
 		private void _Destruct() {
 
-			System.Threading.Mutex updateMutex;
-			// The mutex is read into a local and null-checked because Dispose can run after a
-			// constructor failure.
-			if (null != (updateMutex = _updateMutex)) updateMutex.Dispose();
-			if (null != components) ((System.IDisposable) components).Dispose();
+			// The mutex is null-checked because Dispose can run after a constructor failure.
+			if (null != _updateMutex) _updateMutex.Dispose();
+			if (null != components) components.Dispose();
 		}
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
 		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing) {

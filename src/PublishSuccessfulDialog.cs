@@ -58,11 +58,8 @@ namespace PPT2VideoUI
 
     private void DisposeComponents()
     {
-      System.ComponentModel.Container components_0 = components;
-
-      components_0 = components;
-      if (components_0 != null)
-        ((System.IDisposable)(components_0)).Dispose();
+      if (components != null)
+        components.Dispose();
     }
 
     /// <summary>
@@ -210,33 +207,34 @@ namespace PPT2VideoUI
         if (state == ButtonState.Pressed)
           graphics.DrawImage(_buttonHotImage, rect);
 
+      ButtonPaintParameters parameters = (ButtonPaintParameters)paintParameters;
       float x, y, width, height;
-      width        = (float)(_controlScaleFactors.Width * (float)((ButtonPaintParameters)paintParameters).Image.Width);
-      height       = (float)(_controlScaleFactors.Height * (float)((ButtonPaintParameters)paintParameters).Image.Height);
-      x            = (float)(_controlScaleFactors.Width * (float)((ButtonPaintParameters)paintParameters).ImageX);
-      y            = (float)(_controlScaleFactors.Height * (float)((ButtonPaintParameters)paintParameters).ImageY);
+      width        = _controlScaleFactors.Width * parameters.Image.Width;
+      height       = _controlScaleFactors.Height * parameters.Image.Height;
+      x            = _controlScaleFactors.Width * parameters.ImageX;
+      y            = _controlScaleFactors.Height * parameters.ImageY;
 
-      graphics.DrawImage(((ButtonPaintParameters)paintParameters).Image, x, y, width, height);
+      graphics.DrawImage(parameters.Image, x, y, width, height);
       
       font = new Font(_buttonFontName, _buttonTextFontSize);
       
-      x            = (float)(_controlScaleFactors.Width * (float)((ButtonPaintParameters)paintParameters).MainTextX);
-      y            = (float)(_controlScaleFactors.Height * (float)((ButtonPaintParameters)paintParameters).MainTextY);
+      x            = _controlScaleFactors.Width * parameters.MainTextX;
+      y            = _controlScaleFactors.Height * parameters.MainTextY;
       mainText = new SolidBrush(_buttonMainTextColor);
       try
       {
-        graphics.DrawString(((ButtonPaintParameters)paintParameters).MainText, font, mainText, x, y);
+        graphics.DrawString(parameters.MainText, font, mainText, x, y);
 
         // A null AuxText means a single-line button, and the second string and its brush are
         // skipped.
-        if (((ButtonPaintParameters)paintParameters).AuxText != null)
+        if (parameters.AuxText != null)
         {
-          x            = (float)(_controlScaleFactors.Width * (float)((ButtonPaintParameters)paintParameters).AuxTextX);
-          y            = (float)(_controlScaleFactors.Height * (float)((ButtonPaintParameters)paintParameters).AuxTextY);
+          x            = _controlScaleFactors.Width * parameters.AuxTextX;
+          y            = _controlScaleFactors.Height * parameters.AuxTextY;
           auxText = new SolidBrush(_buttonAuxTextColor);
           try
           {
-            graphics.DrawString(((ButtonPaintParameters)paintParameters).AuxText, font, auxText, x, y);
+            graphics.DrawString(parameters.AuxText, font, auxText, x, y);
           }
           finally
           {
@@ -277,11 +275,9 @@ namespace PPT2VideoUI
 
     private void _button_MouseLeave(object sender, EventArgs args)
     {
-      bool mouseOver = true;
-
       if (sender == _1stButtonPanel)
       {
-        if (_1stButtonHovered == mouseOver)
+        if (_1stButtonHovered)
         {
           _1stButtonHovered = false;
           _1stButtonPanel.Refresh();
@@ -289,7 +285,7 @@ namespace PPT2VideoUI
       }
       else
       {
-        if (_2ndButtonHovered == mouseOver)
+        if (_2ndButtonHovered)
         {
           _2ndButtonHovered = false;
           _2ndButtonPanel.Refresh();
@@ -315,9 +311,7 @@ namespace PPT2VideoUI
 
     private void _button_Paint(object sender, PaintEventArgs args)
     {
-      // isClicked is just a constant true that the flags are compared against. It does not reflect
-      // the mouse.
-      bool isHovered, isClicked = true;
+      bool isHovered;
       ValueType paintParameters;
       ButtonState state;
 
@@ -330,11 +324,11 @@ namespace PPT2VideoUI
 
       // Pressed requires hover. Dragging off a held button drops it back to Normal even while
       // _hoveredButtonClicked is still set.
-      if (isHovered == isClicked)
+      if (isHovered)
       {
         state = ButtonState.Hot;
 
-        if (_hoveredButtonClicked == isClicked)
+        if (_hoveredButtonClicked)
           state = ButtonState.Pressed;
       }
 

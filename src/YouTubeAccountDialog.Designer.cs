@@ -27,7 +27,7 @@ namespace PPT2VideoUI
 		}
 
 		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-		public virtual unsafe System.Boolean SubscribeEvent(System.Char* eventName) {
+		public virtual unsafe bool SubscribeEvent(char* eventName) {
 			return _nativeEventHandlerSupport.SubscribeEvent(eventName);
 		}
 		#endregion

@@ -46,8 +46,7 @@ namespace PPT2VideoUI
 		#region YouTubeAccountDialog : Clean up any resources being used
 		//=========================================================================
 		private void components_Dispose() {
-			System.ComponentModel.Container container = components;
-			if (null != container) ((System.IDisposable) container).Dispose();
+			if (null != components) components.Dispose();
 		}
 		/// <summary>
 		/// Dispose may run while native code is still attached, so corrupted-state exceptions
