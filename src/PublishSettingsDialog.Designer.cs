@@ -17,7 +17,7 @@ namespace PPT2VideoUI
         private Panel LocalFileSwitchPanel;
         private CheckBox DoNotCaptureSoundsCheckBox;
         private Panel _headerPanel;
-        private static PublishSettingsDialog.PanelSwitchVisualParameters[] _panelSwitchesVisualParams;
+        private static PanelSwitchVisualParameters[] _panelSwitchesVisualParams;
         private static int SwitchControlSizeDelta;
         private static Bitmap _headerLogo;
         private static Icon _dialogIcon;
@@ -183,10 +183,9 @@ namespace PPT2VideoUI
         /// </summary>
         private void OnDisposing()
         {
-            PublishSettingsDialog localDialog = this;
-            if (localDialog.components != null)
+            if (this.components != null)
             {
-                localDialog.components.Dispose();
+                this.components.Dispose();
             }
         }
         
@@ -210,25 +209,15 @@ namespace PPT2VideoUI
             _tabImageToTextGap = 6;
             _tabImageXOffset = 20;
             SwitchControlSizeDelta = 3;
-            Bitmap localBitmap;
-            PublishSettingsDialog.PanelSwitchVisualParameters localPanelSwitchVisualParameters;
-            Color localColor;
-            Color localColor1 = Color.FromArgb(0xff, 0xa5, 0xab, 0xb9);
-            _tabOutlineColor = localColor1;
-            localColor = Color.FromArgb(0xff, 50, 50, 50);
-            _tabTitleColor = localColor;
-            Color localColor2 = Color.FromArgb(0xff, 0x89, 140, 0x95);
-            _innerBorderColor = localColor2;
+            _tabOutlineColor = Color.FromArgb(255, 165, 171, 185);
+            _tabTitleColor = Color.FromArgb(255, 50, 50, 50);
+            _innerBorderColor = Color.FromArgb(255, 137, 140, 149);
             _tabTitleFontSizePixels = 15f;
             _tabFontName = "Arial";
             _panelSwitchesVisualParams = new PanelSwitchVisualParameters[2];
             _headerLogo = EmbeddedResources.GetBitmap("PublishSettingsHeader");
-            localBitmap = EmbeddedResources.GetBitmap("YouTube-42x42");
-            PanelSwitchVisualParameters localPanelSwitchVisualParameters2 = new PanelSwitchVisualParameters("YouTube", localBitmap);
-            _panelSwitchesVisualParams[1] = localPanelSwitchVisualParameters2;
-            localBitmap = EmbeddedResources.GetBitmap("MyComputer-42x42");
-            localPanelSwitchVisualParameters = new PanelSwitchVisualParameters("My Computer", localBitmap);
-            _panelSwitchesVisualParams[0] = localPanelSwitchVisualParameters;
+            _panelSwitchesVisualParams[(int) PublishMode.YouTube] = new PanelSwitchVisualParameters("YouTube", EmbeddedResources.GetBitmap("YouTube-42x42"));
+            _panelSwitchesVisualParams[(int) PublishMode.LocalFile] = new PanelSwitchVisualParameters("My Computer", EmbeddedResources.GetBitmap("MyComputer-42x42"));
             _dialogIcon = EmbeddedResources.GetIcon("PublishSettingsIcon");
             _destinationTabBackground = EmbeddedResources.GetBitmap("DestinationTab");
             _destinationTabBackgroundHot = EmbeddedResources.GetBitmap("DestinationTabHot");
@@ -241,7 +230,7 @@ namespace PPT2VideoUI
         {
             this._nativeEventHandlerSupport = new UIDialogNativeEventHandlerSupport(this);
             this.InitializeComponent();
-            base.Icon = _dialogIcon;
+            this.Icon = _dialogIcon;
             this._headerPanel.BackgroundImage = _headerLogo;
 
             this._publishToFileGeneralTabPage = new PublishToFileGeneralTabPage();
@@ -265,14 +254,14 @@ namespace PPT2VideoUI
 
             this.DoNotCaptureSoundsCheckBox = new CheckBox();
             this.DoNotCaptureSoundsCheckBox.AutoSize = true;
-            this.DoNotCaptureSoundsCheckBox.Location = new Point(0xbd, 0x206);
+            this.DoNotCaptureSoundsCheckBox.Location = new Point(189, 518);
             this.DoNotCaptureSoundsCheckBox.Name = "DoNotCaptureSoundsCheckBox";
             this.DoNotCaptureSoundsCheckBox.TabIndex = 10;
             this.DoNotCaptureSoundsCheckBox.Text = "Don't capture sounds";
             this.DoNotCaptureSoundsCheckBox.UseVisualStyleBackColor = true;
             // The designer's controls are already scaled at this point.
             this.DoNotCaptureSoundsCheckBox.Scale(this._controlScaleFactors);
-            base.Controls.Add(this.DoNotCaptureSoundsCheckBox);
+            this.Controls.Add(this.DoNotCaptureSoundsCheckBox);
 
             this._SyncUIWithSwitcher(PublishMode.LocalFile);
         }
@@ -294,17 +283,16 @@ namespace PPT2VideoUI
             this._publishToFileGeneralTabPage.Visible = isLocalFile;
             this._publishToYouTubeGeneralTabPage.Visible = (!isLocalFile);
             this._currentPublishMode = requestedPublishMode;
-            base.Refresh();
+            this.Refresh();
             this.RaisePageGroupChanged(this, EventArgs.Empty);
         }
 
         private void _SwitchPanel_Paint(object sender, PaintEventArgs args)
         {
-            bool expected = true;
-            if (PublishSettingsDialog._AreVisualStylesActivated() == expected)
+            if (_AreVisualStylesActivated())
             {
                 TabItemState tabState = TabItemState.Normal;
-                if (this._IsSwitchPanelSelected((Panel) sender) == expected)
+                if (this._IsSwitchPanelSelected((Panel) sender))
                 {
                     tabState = TabItemState.Selected;
                 }
@@ -312,83 +300,57 @@ namespace PPT2VideoUI
                 {
                     Point screenMousePosition = Control.MousePosition;
                     Point clientMousePosition = ((Panel) sender).PointToClient(screenMousePosition);
-                    if (new Rectangle(0, 0, ((Panel) sender).ClientRectangle.Width, ((Panel) sender).ClientRectangle.Height).Contains(clientMousePosition) == expected)
+                    if (((Panel) sender).ClientRectangle.Contains(clientMousePosition))
                     {
                         tabState = TabItemState.Hot;
                     }
                 }
                 PublishMode publishMode = this._GetPublishModeForSwitchControl((Panel) sender);
-                PanelSwitchVisualParameters visualParameters = PublishSettingsDialog._panelSwitchesVisualParams[((int) publishMode)];
+                PanelSwitchVisualParameters visualParameters = _panelSwitchesVisualParams[(int) publishMode];
                 this._PaintSwitchControl(args.Graphics, (Panel) sender, visualParameters.Title, visualParameters.Icon, tabState);
             }
-            return;
         }
 
         private void _SwitchPanel_MouseClick(object sender, MouseEventArgs e)
         {
-            PublishMode publishMode = new PublishMode();
+            PublishMode publishMode = PublishMode.LocalFile;
             if (sender == this.YouTubeSwitchPanel)
             {
                 publishMode = PublishMode.YouTube;
             }
-            else
-            {
-                PublishMode clickedPublishMode;
-                if (sender != this.LocalFileSwitchPanel)
-                {
-                    clickedPublishMode = publishMode;
-                }
-                else
-                {
-                    clickedPublishMode = PublishMode.LocalFile;
-                }
-                publishMode = clickedPublishMode;
-            }
-            if (this._currentPublishMode != ((PublishMode) publishMode))
+            if (this._currentPublishMode != publishMode)
             {
                 this._SyncUIWithSwitcher(publishMode);
             }
-            return;
         }
 
         private void _SwitchPanel_MouseEnter(object sender, EventArgs e)
         {
             ((Panel) sender).Refresh();
-            return;
         }
 
         private void _SwitchPanel_MouseLeave(object sender, EventArgs e)
         {
             ((Panel) sender).Refresh();
-            return;
         }
 
         [return : MarshalAs(UnmanagedType.U1)]
         private static bool _AreVisualStylesActivated()
         {
-            int activated;
-            if (((Application.VisualStyleState != VisualStyleState.ClientAreaEnabled) ? Application.VisualStyleState != VisualStyleState.ClientAndNonClientAreasEnabled : false))
-            {
-                activated = 0;
-            }
-            else
-            {
-                activated = 1;
-            }
-            return (activated != 0);
+            return (Application.VisualStyleState == VisualStyleState.ClientAreaEnabled || Application.VisualStyleState == VisualStyleState.ClientAndNonClientAreasEnabled);
         }
 
         [return : MarshalAs(UnmanagedType.U1)]
         private bool _IsSwitchPanelSelected(Panel panel)
         {
             bool isSelected;
-            if ((panel != this.YouTubeSwitchPanel ? false : this._currentPublishMode == PublishMode.YouTube))
+            if (panel == this.YouTubeSwitchPanel && this._currentPublishMode == PublishMode.YouTube)
             {
                 isSelected = true;
             }
             else
             {
-                isSelected = ((panel != this.LocalFileSwitchPanel ? true : this._currentPublishMode != PublishMode.LocalFile) ? false : true);
+                isSelected = (panel == this.LocalFileSwitchPanel && this._currentPublishMode == PublishMode.LocalFile);
             }
             return isSelected;
         }
@@ -424,12 +386,11 @@ namespace PPT2VideoUI
         private void _MakeSwitchControlSelected(Panel control)
         {
             Size controlSize = control.Size;
-            controlSize.Width = (int) this._unselectedSwitchButtonWidth + PublishSettingsDialog.SwitchControlSizeDelta;
+            controlSize.Width = (int) this._unselectedSwitchButtonWidth + SwitchControlSizeDelta;
             control.Size = controlSize;
             Point controlLocation = control.Location;
-            controlLocation.X = this._unselectedSwitchButtonX - PublishSettingsDialog.SwitchControlSizeDelta;
+            controlLocation.X = this._unselectedSwitchButtonX - SwitchControlSizeDelta;
             control.Location = controlLocation;
-            return;
         }
 
         private void _MakeSwitchControlUnselected(Panel control)
@@ -440,7 +401,6 @@ namespace PPT2VideoUI
             Point controlLocation = control.Location;
             controlLocation.X = this._unselectedSwitchButtonX;
             control.Location = controlLocation;
-            return;
         }
 
         private void _PaintSwitchControl(Graphics graphics, Panel panel, string title, Bitmap image, TabItemState state)
@@ -456,31 +416,31 @@ namespace PPT2VideoUI
                 else
                 {
                     panel.BackColor = Color.Transparent;
-                    panel.BackgroundImage = PublishSettingsDialog._destinationTabBackgroundHot;
+                    panel.BackgroundImage = _destinationTabBackgroundHot;
                 }
             }
             else
             {
                 panel.BackColor = Color.Transparent;
-                panel.BackgroundImage = PublishSettingsDialog._destinationTabBackground;
+                panel.BackgroundImage = _destinationTabBackground;
             }
             Rectangle panelBounds = new Rectangle(0, 0, panel.Size.Width, panel.Size.Height);
-            float imageHeight = (float) (image.Height * this._controlScaleFactors.Height);
-            float imageY = (float) (((double) ((float) panelBounds.Height) - (double) imageHeight) * 0.5);
-            float imageX = this._controlScaleFactors.Width * 20f;
-            float imageWidth = (float) (image.Width * this._controlScaleFactors.Width);
+            float imageHeight = image.Height * this._controlScaleFactors.Height;
+            float imageY = (panelBounds.Height - imageHeight) * 0.5f;
+            float imageX = this._controlScaleFactors.Width * _tabImageXOffset;
+            float imageWidth = image.Width * this._controlScaleFactors.Width;
             graphics.DrawImage(image, imageX, imageY, imageWidth, imageHeight);
-            float imageToTextGap = this._controlScaleFactors.Width * 6f;
-            Font titleFont = new Font(PublishSettingsDialog._tabFontName, (float) (PublishSettingsDialog._tabTitleFontSizePixels * this._controlScaleFactors.Height), FontStyle.Regular, GraphicsUnit.Pixel);
+            float imageToTextGap = this._controlScaleFactors.Width * _tabImageToTextGap;
+            Font titleFont = new Font(_tabFontName, _tabTitleFontSizePixels * this._controlScaleFactors.Height, FontStyle.Regular, GraphicsUnit.Pixel);
             SizeF titleSize = graphics.MeasureString(title, titleFont);
-            float titleX = (float) (((double) imageWidth + (double) imageX) + (double) imageToTextGap);
-            float panelHeight = (float) panel.Size.Height;
-            float titleY = (float) ((panelHeight - titleSize.Height) * 0.5);
-            using (SolidBrush titleBrush = new SolidBrush(PublishSettingsDialog._tabTitleColor))
+            float titleX = imageWidth + imageX + imageToTextGap;
+            float panelHeight = panel.Size.Height;
+            float titleY = (panelHeight - titleSize.Height) * 0.5f;
+            using (SolidBrush titleBrush = new SolidBrush(_tabTitleColor))
             {
                 graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
                 graphics.DrawString(title, titleFont, titleBrush, titleX, titleY);
-                outlinePen = new Pen(PublishSettingsDialog._tabOutlineColor, 1f);
+                outlinePen = new Pen(_tabOutlineColor, 1f);
                 if (state == TabItemState.Selected)
                 {
                     graphics.DrawLine(outlinePen, panel.Size.Width - 1, 0, 0, 0);
@@ -494,7 +454,6 @@ namespace PPT2VideoUI
                 outlinePen.Dispose();
             }
             titleFont.Dispose();
-            return;
         }
 
         private void _OnYouTubeSignInRequest(object sender, EventArgs e)
@@ -515,13 +474,12 @@ namespace PPT2VideoUI
         private void P2VBackgroundPanel_Paint(object sender, PaintEventArgs e)
         {
             Graphics graphics = e.Graphics;
-            Pen outlinePen = new Pen(PublishSettingsDialog._tabOutlineColor, 1f);
+            Pen outlinePen = new Pen(_tabOutlineColor, 1f);
             graphics.DrawRectangle(outlinePen, 0, 0, ((Panel) sender).Width - 1, ((Panel) sender).Height - 1);
             outlinePen.Dispose();
-            Pen innerBorderPen = new Pen(PublishSettingsDialog._innerBorderColor, 1f);
+            Pen innerBorderPen = new Pen(_innerBorderColor, 1f);
             graphics.DrawRectangle(innerBorderPen, this._GetInnerBorderBounds());
             innerBorderPen.Dispose();
-            return;
         }
 
         /// <summary>
@@ -543,33 +501,33 @@ namespace PPT2VideoUI
             this.YouTubeSwitchPanel = new Panel();
             this.LocalFileSwitchPanel = new Panel();
             this._headerPanel = new Panel();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.P2VBackgroundPanel.BackColor = SystemColors.Window;
             this.P2VBackgroundPanel.ForeColor = SystemColors.ControlText;
-            this.P2VBackgroundPanel.Location = new Point(0xbd, 0x4a);
+            this.P2VBackgroundPanel.Location = new Point(189, 74);
             this.P2VBackgroundPanel.Name = "P2VBackgroundPanel";
-            this.P2VBackgroundPanel.Size = new Size(0x264, 0x1af);
+            this.P2VBackgroundPanel.Size = new Size(612, 431);
             this.P2VBackgroundPanel.TabIndex = 0;
             this.P2VBackgroundPanel.Paint += new PaintEventHandler(this.P2VBackgroundPanel_Paint);
             this.PublishOkButton.DialogResult = DialogResult.OK;
-            this.PublishOkButton.Location = new Point(0x28b, 0x203);
+            this.PublishOkButton.Location = new Point(651, 515);
             this.PublishOkButton.Name = "PublishOkButton";
-            this.PublishOkButton.Size = new Size(0x48, 0x17);
+            this.PublishOkButton.Size = new Size(72, 23);
             this.PublishOkButton.TabIndex = 20;
             this.PublishOkButton.Text = "Publish";
             this.PublishOkButton.UseVisualStyleBackColor = true;
             this.PublishCancelButton.DialogResult = DialogResult.Cancel;
-            this.PublishCancelButton.Location = new Point(730, 0x203);
+            this.PublishCancelButton.Location = new Point(730, 515);
             this.PublishCancelButton.Name = "PublishCancelButton";
-            this.PublishCancelButton.Size = new Size(0x48, 0x17);
+            this.PublishCancelButton.Size = new Size(72, 23);
             this.PublishCancelButton.TabIndex = 30;
             this.PublishCancelButton.Text = "Cancel";
             this.PublishCancelButton.UseVisualStyleBackColor = true;
             this.YouTubeSwitchPanel.BackColor = Color.Transparent;
             this.YouTubeSwitchPanel.BackgroundImageLayout = ImageLayout.Stretch;
-            this.YouTubeSwitchPanel.Location = new Point(15, 0x8d);
+            this.YouTubeSwitchPanel.Location = new Point(15, 141);
             this.YouTubeSwitchPanel.Name = "YouTubeSwitchPanel";
-            this.YouTubeSwitchPanel.Size = new Size(0xaf, 0x44);
+            this.YouTubeSwitchPanel.Size = new Size(175, 68);
             this.YouTubeSwitchPanel.TabIndex = 0;
             this.YouTubeSwitchPanel.Paint += new PaintEventHandler(this._SwitchPanel_Paint);
             this.YouTubeSwitchPanel.MouseClick += new MouseEventHandler(this._SwitchPanel_MouseClick);
@@ -577,9 +535,9 @@ namespace PPT2VideoUI
             this.YouTubeSwitchPanel.MouseLeave += new EventHandler(this._SwitchPanel_MouseLeave);
             this.LocalFileSwitchPanel.BackColor = Color.Transparent;
             this.LocalFileSwitchPanel.BackgroundImageLayout = ImageLayout.Stretch;
-            this.LocalFileSwitchPanel.Location = new Point(15, 0x4a);
+            this.LocalFileSwitchPanel.Location = new Point(15, 74);
             this.LocalFileSwitchPanel.Name = "LocalFileSwitchPanel";
-            this.LocalFileSwitchPanel.Size = new Size(0xaf, 0x44);
+            this.LocalFileSwitchPanel.Size = new Size(175, 68);
             this.LocalFileSwitchPanel.TabIndex = 0;
             this.LocalFileSwitchPanel.Paint += new PaintEventHandler(this._SwitchPanel_Paint);
             this.LocalFileSwitchPanel.MouseClick += new MouseEventHandler(this._SwitchPanel_MouseClick);
@@ -590,30 +548,30 @@ namespace PPT2VideoUI
             this._headerPanel.BackgroundImageLayout = ImageLayout.Stretch;
             this._headerPanel.Location = new Point(0, 0);
             this._headerPanel.Name = "_headerPanel";
-            this._headerPanel.Size = new Size(0x336, 0x3b);
+            this._headerPanel.Size = new Size(822, 59);
             this._headerPanel.TabIndex = 0;
             AcceptButton = this.PublishOkButton;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.BackColor = Color.FromArgb(0xda, 0xde, 0xe4);
+            this.BackColor = Color.FromArgb(218, 222, 228);
             CancelButton = this.PublishCancelButton;
-            base.ClientSize = new Size(0x330, 0x224);
-            base.Controls.Add(this._headerPanel);
-            base.Controls.Add(this.LocalFileSwitchPanel);
-            base.Controls.Add(this.YouTubeSwitchPanel);
-            base.Controls.Add(this.PublishCancelButton);
-            base.Controls.Add(this.PublishOkButton);
-            base.Controls.Add(this.P2VBackgroundPanel);
+            this.ClientSize = new Size(816, 548);
+            this.Controls.Add(this._headerPanel);
+            this.Controls.Add(this.LocalFileSwitchPanel);
+            this.Controls.Add(this.YouTubeSwitchPanel);
+            this.Controls.Add(this.PublishCancelButton);
+            this.Controls.Add(this.PublishOkButton);
+            this.Controls.Add(this.P2VBackgroundPanel);
             this.DoubleBuffered = true;
-            base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "PublishSettingsDialog";
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterScreen;
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "PublishSettingsDialog";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Publish Presentation";
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         /// <summary>
