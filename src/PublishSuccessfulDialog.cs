@@ -87,10 +87,8 @@ namespace PPT2VideoUI
       _openInBrowserImage= EmbeddedResources.GetBitmap("YouTube");
       _saveOnComputerImage=EmbeddedResources.GetBitmap("Computer");
       _backgroundImage   = EmbeddedResources.GetBitmap("PublishSuccessfulBackground");
-      // The names are swapped against their use: the "Hovered" bitmap is drawn for the Hot state
-      // and the "Clicked" bitmap for the Pressed state.
-      _buttonNormalImage = EmbeddedResources.GetBitmap("PublishSuccessButtonHovered");
-      _buttonHotImage    = EmbeddedResources.GetBitmap("PublishSuccessButtonClicked");
+      _buttonHotImage    = EmbeddedResources.GetBitmap("PublishSuccessButtonHovered");
+      _buttonPressedImage= EmbeddedResources.GetBitmap("PublishSuccessButtonClicked");
 
       // Entries are indexed by ButtonID. The array size must cover the largest ID, which is 3.
       _buttonsPaintParameters = new ButtonPaintParameters[4];
@@ -195,17 +193,17 @@ namespace PPT2VideoUI
         ValueType          paintParameters,
         ButtonState        state)
     {
-      SolidBrush mainText = null;
-      SolidBrush auxText = null;
+      SolidBrush mainTextBrush = null;
+      SolidBrush auxTextBrush = null;
 
       Font font;
       Rectangle rect = panel.DisplayRectangle;
 
       if (state == ButtonState.Hot)
-        graphics.DrawImage(_buttonNormalImage, rect);
+        graphics.DrawImage(_buttonHotImage, rect);
       else 
         if (state == ButtonState.Pressed)
-          graphics.DrawImage(_buttonHotImage, rect);
+          graphics.DrawImage(_buttonPressedImage, rect);
 
       ButtonPaintParameters parameters = (ButtonPaintParameters)paintParameters;
       float x, y, width, height;
@@ -220,10 +218,10 @@ namespace PPT2VideoUI
       
       x            = _controlScaleFactors.Width * parameters.MainTextX;
       y            = _controlScaleFactors.Height * parameters.MainTextY;
-      mainText = new SolidBrush(_buttonMainTextColor);
+      mainTextBrush = new SolidBrush(_buttonMainTextColor);
       try
       {
-        graphics.DrawString(parameters.MainText, font, mainText, x, y);
+        graphics.DrawString(parameters.MainText, font, mainTextBrush, x, y);
 
         // A null AuxText means a single-line button, and the second string and its brush are
         // skipped.
@@ -231,20 +229,20 @@ namespace PPT2VideoUI
         {
           x            = _controlScaleFactors.Width * parameters.AuxTextX;
           y            = _controlScaleFactors.Height * parameters.AuxTextY;
-          auxText = new SolidBrush(_buttonAuxTextColor);
+          auxTextBrush = new SolidBrush(_buttonAuxTextColor);
           try
           {
-            graphics.DrawString(parameters.AuxText, font, auxText, x, y);
+            graphics.DrawString(parameters.AuxText, font, auxTextBrush, x, y);
           }
           finally
           {
-            auxText.Dispose();
+            auxTextBrush.Dispose();
           }
         }
       }
       finally
       {
-        mainText.Dispose();
+        mainTextBrush.Dispose();
         font.Dispose();
       }
     }
@@ -384,8 +382,8 @@ namespace PPT2VideoUI
     private static System.Drawing.Bitmap    _openInBrowserImage;
     private static System.Drawing.Bitmap    _saveOnComputerImage;
     private static System.Drawing.Bitmap    _backgroundImage;
-    private static System.Drawing.Bitmap    _buttonNormalImage;
     private static System.Drawing.Bitmap    _buttonHotImage;
+    private static System.Drawing.Bitmap    _buttonPressedImage;
 
     private void InitializeComponent()
     {
