@@ -27,7 +27,7 @@ namespace PPT2VideoUI
 
         string _cliFunctionName;
 
-        private void AssembleClassifiedInfo()
+        private void WriteExitLine()
         {
             // The exit template is built lazily on first use and then shared by all instances.
             if (_cliOnExitTemplate == null)
@@ -41,7 +41,7 @@ namespace PPT2VideoUI
         {
             if (disposing)
             {
-                AssembleClassifiedInfo();
+                WriteExitLine();
             }
         }
         // Implementation of IDisposable pattern

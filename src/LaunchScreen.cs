@@ -262,13 +262,13 @@ namespace PPT2VideoUI
             // The white copy is drawn one pixel lower first and the dark copy on top, which gives
             // an embossed look.
             using (Font font = new Font("Tahoma", _controlScaleFactors.Width * 18, GraphicsUnit.Pixel))
-            using (SolidBrush solidBrush1 = new SolidBrush(Color.FromArgb(255, 255, 255, 255)))
+            using (SolidBrush whiteBrush = new SolidBrush(Color.FromArgb(255, 255, 255, 255)))
             {
-                graphics.DrawString("Launch PowerPoint", font, solidBrush1, xOffset, yOffset + text3DOffset);
+                graphics.DrawString("Launch PowerPoint", font, whiteBrush, xOffset, yOffset + text3DOffset);
 
-                using (SolidBrush solidBrush2 = new SolidBrush(Color.FromArgb(255, 32, 32, 32)))
+                using (SolidBrush darkBrush = new SolidBrush(Color.FromArgb(255, 32, 32, 32)))
                 {
-                    graphics.DrawString("Launch PowerPoint", font, solidBrush2, xOffset, yOffset);
+                    graphics.DrawString("Launch PowerPoint", font, darkBrush, xOffset, yOffset);
                 }
             }
 

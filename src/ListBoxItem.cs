@@ -10,14 +10,14 @@ namespace PPT2VideoUI
 		/// <summary>
 		/// Constructor.
 		/// </summary>
-		/// <param name="string">text for list box</param>
+		/// <param name="text">text for list box</param>
 		/// <param name="id">id for list box item</param>
-		public ListBoxItem(String @string, uint id)
+		public ListBoxItem(String text, uint id)
 		{
 			// The ID is fixed at construction, while the display text can be changed later through
 			// Text.
 			_id         = id;
-			_string     = @string;
+			_text       = text;
 		}
 
 		/// <summary>
@@ -27,7 +27,7 @@ namespace PPT2VideoUI
 		public override string ToString()
 		{
 			// List controls show an item by calling ToString, so this text is what the user sees.
-			return _string;
+			return _text;
 		}
 
     /// <summary>
@@ -49,17 +49,17 @@ namespace PPT2VideoUI
     {
       get
       {
-        return _string;
+        return _text;
       }
 
       // Changing Text does not by itself make an owning list box redraw the entry.
       set
       {
-        _string = value;
+        _text = value;
       }
     }
 
 		private uint    _id;
-		private String  _string;
+		private String  _text;
 	}
 }

@@ -16,8 +16,8 @@ public partial class PlaybackOptionsControl : UserControl
         // The up-down box is moved to sit just right of the auto-sized label, so a longer
         // localized label does not overlap it.
         Point autoAdvanceNumericLocation = SlideAutoAdvanceNumericUpDown.Location;
-        Point autoAdvanceLabelLocation = _autoPlayOnClickAnimLabel.Location;
-        Size autoAdvanceLabelSize = _autoPlayOnClickAnimLabel.Size;
+        Point autoAdvanceLabelLocation = _slideAutoAdvanceLabel.Location;
+        Size autoAdvanceLabelSize = _slideAutoAdvanceLabel.Size;
         autoAdvanceNumericLocation.X = autoAdvanceLabelLocation.X + autoAdvanceLabelSize.Width;
         SlideAutoAdvanceNumericUpDown.Location = autoAdvanceNumericLocation;
 
@@ -47,7 +47,7 @@ public partial class PlaybackOptionsControl : UserControl
     #region Members initialized in the VS designer
     private System.Windows.Forms.GroupBox _groupBox;
     private System.Windows.Forms.NumericUpDown SlideAutoAdvanceNumericUpDown;
-    private System.Windows.Forms.Label _autoPlayOnClickAnimLabel;
+    private System.Windows.Forms.Label _slideAutoAdvanceLabel;
 
     /// <summary> 
     /// Required designer variable.
@@ -79,7 +79,7 @@ public partial class PlaybackOptionsControl : UserControl
     {
         this._groupBox = new System.Windows.Forms.GroupBox();
         this.SlideAutoAdvanceNumericUpDown = new System.Windows.Forms.NumericUpDown();
-        this._autoPlayOnClickAnimLabel = new System.Windows.Forms.Label();
+        this._slideAutoAdvanceLabel = new System.Windows.Forms.Label();
         this._groupBox.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.SlideAutoAdvanceNumericUpDown)).BeginInit();
         this.SuspendLayout();
@@ -87,7 +87,7 @@ public partial class PlaybackOptionsControl : UserControl
         // _groupBox
         // 
         this._groupBox.Controls.Add(this.SlideAutoAdvanceNumericUpDown);
-        this._groupBox.Controls.Add(this._autoPlayOnClickAnimLabel);
+        this._groupBox.Controls.Add(this._slideAutoAdvanceLabel);
         this._groupBox.Location = new System.Drawing.Point(0, 0);
         this._groupBox.Name = "_groupBox";
         this._groupBox.Size = new System.Drawing.Size(348, 73);
@@ -122,14 +122,14 @@ public partial class PlaybackOptionsControl : UserControl
         this.SlideAutoAdvanceNumericUpDown.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this._SlideAutoAdvanceNumericUpDown_KeyPress);
         this.SlideAutoAdvanceNumericUpDown.Leave += new System.EventHandler(this._SlideAutoAdvanceNumericUpDown_Leave);
         // 
-        // _autoPlayOnClickAnimLabel
+        // _slideAutoAdvanceLabel
         // 
-        this._autoPlayOnClickAnimLabel.AutoSize = true;
-        this._autoPlayOnClickAnimLabel.Location = new System.Drawing.Point(8, 20);
-        this._autoPlayOnClickAnimLabel.Name = "_autoPlayOnClickAnimLabel";
-        this._autoPlayOnClickAnimLabel.Size = new System.Drawing.Size(162, 13);
-        this._autoPlayOnClickAnimLabel.TabIndex = 2;
-        this._autoPlayOnClickAnimLabel.Text = "Seconds to spend on each slide:";
+        this._slideAutoAdvanceLabel.AutoSize = true;
+        this._slideAutoAdvanceLabel.Location = new System.Drawing.Point(8, 20);
+        this._slideAutoAdvanceLabel.Name = "_slideAutoAdvanceLabel";
+        this._slideAutoAdvanceLabel.Size = new System.Drawing.Size(162, 13);
+        this._slideAutoAdvanceLabel.TabIndex = 2;
+        this._slideAutoAdvanceLabel.Text = "Seconds to spend on each slide:";
         // 
         // PlaybackOptionsControl
         // 
@@ -210,17 +210,17 @@ public partial class PlaybackOptionsControl : UserControl
         // ValueChanged is unhooked during the toggle so the temporary value is never reported.
         SlideAutoAdvanceNumericUpDown.ValueChanged -= new EventHandler(this._SlideAutoAdvanceNumericUpDown_ValueChanged);
 
-        decimal valueOnControlCreation = SlideAutoAdvanceNumericUpDown.Value;
+        decimal currentValue = SlideAutoAdvanceNumericUpDown.Value;
         // Toggling to a different value and back forces the control to redraw its text. Minimum is
         // used when the value already equals Maximum, so the first assignment always differs from
         // the current value.
         decimal newDecimalValue = SlideAutoAdvanceNumericUpDown.Maximum;
-        if (valueOnControlCreation == newDecimalValue)
+        if (currentValue == newDecimalValue)
         {
             newDecimalValue = SlideAutoAdvanceNumericUpDown.Minimum;
         }
         SlideAutoAdvanceNumericUpDown.Value = newDecimalValue;
-        SlideAutoAdvanceNumericUpDown.Value = valueOnControlCreation;
+        SlideAutoAdvanceNumericUpDown.Value = currentValue;
 
         SlideAutoAdvanceNumericUpDown.ValueChanged += new EventHandler(this._SlideAutoAdvanceNumericUpDown_ValueChanged);
     }
