@@ -60,8 +60,10 @@ namespace PPT2VideoUI
 		#region PublishProgressDialog : prevent close window on X button pressed
 		protected override CreateParams CreateParams {
 			get {
+				const int CS_NOCLOSE = 0x200;
+
 				CreateParams createParams = base.CreateParams;
-				createParams.ClassStyle = createParams.ClassStyle | 0x200;
+				createParams.ClassStyle = createParams.ClassStyle | CS_NOCLOSE;
 				return createParams;
 			}
 		}
