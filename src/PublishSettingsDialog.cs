@@ -313,11 +313,7 @@ namespace PPT2VideoUI
 
         private void _SwitchPanel_MouseClick(object sender, MouseEventArgs e)
         {
-            PublishMode publishMode = PublishMode.LocalFile;
-            if (sender == this.YouTubeSwitchPanel)
-            {
-                publishMode = PublishMode.YouTube;
-            }
+            PublishMode publishMode = this._GetPublishModeForSwitchControl((Panel) sender);
             if (this._currentPublishMode != publishMode)
             {
                 this._SyncUIWithSwitcher(publishMode);
